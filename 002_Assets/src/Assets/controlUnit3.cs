@@ -1,0 +1,70 @@
+using UnityEngine;
+
+[System.Serializable]
+public class controlUnit3 : MonoBehaviour {
+	public string[] countries; 
+	public string state; 
+	public Texture play;
+	public Texture more; 
+	public Font myFont;
+	
+	public void OnGUI () {
+		if (Time.timeScale != 0)
+		{
+			GUI.skin.font = myFont; 
+			GUI.skin.box.fontSize = (int)(Screen.height*0.05f);
+			GUI.Box(new Rect(Screen.width*0.2f, Screen.height*0.1f, Screen.width*0.6f, Screen.height*0.6f), string.Empty);
+			GUI.Box(new Rect(Screen.width*0.2f, Screen.height*0.1f, Screen.width*0.6f, Screen.height*0.6f), string.Empty);
+			GUI.Box(new Rect(Screen.width*0.2f, Screen.height*0.1f, Screen.width*0.6f, Screen.height*0.6f), string.Empty);
+			GUI.Box(new Rect(Screen.width*0.2f, Screen.height*0.1f, Screen.width*0.6f, Screen.height*0.6f), string.Empty);
+			GUI.Box(new Rect(Screen.width*0.2f, Screen.height*0.1f, Screen.width*0.6f, Screen.height*0.6f), "\n\n\n Results \n\n" + countries[PlayerPrefs.GetInt("poz1")] + " " + PlayerPrefs.GetInt("puncte2") + " - " + PlayerPrefs.GetInt("puncte1")+ " "  + countries[PlayerPrefs.GetInt("poz2")] + " \n \n \n" + state);
+			GUI.backgroundColor = new Color(0,0,0,0);
+			if (GUI.Button (new Rect (Screen.width*0, Screen.height*0.57f, Screen.width*0.45f, Screen.height*0.3f), more))
+				Application.OpenURL("market://search?q=pub:Example+Games");
+				
+			if (GUI.Button (new Rect (Screen.width*0.6f, Screen.height*0.57f, Screen.width*0.45f, Screen.height*0.2f), play))
+				Application.LoadLevel("preGame");
+		}
+	
+	}
+	
+	public void Main () {
+		int ecran39;
+		ecran39=Screen.width;
+		Rect bob39;
+		bob39=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
+		Rect newPixelInset35;
+		newPixelInset35=bob39;
+		newPixelInset35.width=ecran39;
+		GameObject.Find("background1").GetComponent<GUITexture>().pixelInset=newPixelInset35;
+		int ecran40;
+		ecran40=Screen.height;
+		Rect bob40;
+		bob40=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
+		Rect newPixelInset36;
+		newPixelInset36=bob40;
+		newPixelInset36.height=ecran40;
+		GameObject.Find("background1").GetComponent<GUITexture>().pixelInset=newPixelInset36;
+		int aux1;
+		aux1=0;
+		Rect bob41;
+		bob41=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
+		Rect newPixelInset37;
+		newPixelInset37=bob41;
+		newPixelInset37.y=aux1;
+		GameObject.Find("background1").GetComponent<GUITexture>().pixelInset=newPixelInset37;
+		int aux2;
+		aux2=0;
+		Rect bob42;
+		bob42=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
+		Rect newPixelInset38;
+		newPixelInset38=bob42;
+		newPixelInset38.x=aux2;
+		GameObject.Find("background1").GetComponent<GUITexture>().pixelInset=newPixelInset38;
+		
+		if (PlayerPrefs.GetInt("puncte1") >= PlayerPrefs.GetInt("puncte2"))
+			state = "Player2 won the game!";
+		else 
+			state = "Player1 won the game!";
+	}
+}
