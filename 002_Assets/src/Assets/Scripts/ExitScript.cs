@@ -35,6 +35,12 @@ public partial class ExitScript : MonoBehaviour
 		Time.timeScale = 1;
 	}
 
+	// Shows or hides the named part of the exit panel by its Image; the object stays active, so that GameObject.Find still sees it.
+	public virtual void ToggleMood (string name, bool show)
+	{
+		GameObject.Find (name).GetComponent<Image> ().enabled = show;
+	}
+
 	public virtual void OnMoreGames ()
 	{
 		Application.OpenURL ("market://search?q=pub:Example+Games");
