@@ -53,7 +53,7 @@ public class GameTests
 	// Waits until the power marker is between from and to, taps shoot, and waits for the next kick.
 	private static void Shoot (float from, float to)
 	{
-		for (float y; (y = GameObject.Find ("indicatorPower").GetComponent<GUITexture> ().pixelInset.y) < from || y > to;)
+		for (float y, i = 0; i < 60 && ((y = GameObject.Find ("indicatorPower").GetComponent<GUITexture> ().pixelInset.y) < from || y > to); i++)
 			Program.Command ("wait 0.0167");
 		Program.Command ("tap 650 350");
 		Program.Command ("wait 6");
