@@ -25,9 +25,7 @@ public class GameTests
 		StringWriter output = new StringWriter ();
 		Console.SetOut (output);
 		Program.Start (level.Split (' '));
-		foreach (string command in commands)
-			Program.Command (command);
-		return output.ToString ();
+		return output + Run (commands);
 	}
 
 	private static string Run (params string[] commands)

@@ -84,7 +84,7 @@ namespace UnityEngine
 			Time.deltaTime = Time.timeScale / 60;
 			Time.timeSinceLevelLoad += Time.deltaTime;
 			time += Time.deltaTime;
-			List<MonoBehaviour> scripts = objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
+			List<MonoBehaviour> scripts = Active<MonoBehaviour> ();
 			foreach (MonoBehaviour script in scripts)
 				Send (script, "Update");
 			foreach (Routine routine in routines.ToArray ())
@@ -101,10 +101,13 @@ namespace UnityEngine
 				Load (pendingLevel);
 		}
 
+		// The components of type T on active objects, in the order the objects were made.
+		private static List<T> Active<T> () => objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<T> ()).ToList ();
+
 		// A frame, and one more after each level load so that the new level has run.
 		private static void Step ()
 		{
-			for (int i = 0, before = loads; i < 10 && !quit && (i == 0 || before != loads); i++) {
+			for (int i = 0, before = 0; i < 10 && !quit && (i == 0 || before != loads); i++) {
 				before = loads;
 				Frame ();
 			}
@@ -137,10 +140,11 @@ namespace UnityEngine
 		// Runs what the level wired to the named UI button, when it is active and its Image, if any, is shown.
 		public static void Press (string name)
 		{
-			GameObject button = GameObject.Find (name);
-			if (button?.GetComponent<UI.Button> () != null && button.GetComponent<UI.Image> ()?.enabled != false) {
+			GameObject ui = GameObject.Find (name);
+			UI.Button button = ui?.GetComponent<UI.Button> ();
+			if (button != null && ui.GetComponent<UI.Image> ()?.enabled != false) {
 				try {
-					button.GetComponent<UI.Button> ().onClick ();
+					button.onClick ();
 				} catch (Exception e) {
 					Report (e);
 				}
@@ -205,7 +209,7 @@ namespace UnityEngine
 		// OnCollisionEnter goes to both objects when their boxes begin to overlap.
 		private static void Collide ()
 		{
-			List<BoxCollider> boxes = objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<BoxCollider> ()).ToList ();
+			List<BoxCollider> boxes = Active<BoxCollider> ();
 			for (int i = 0; i < boxes.Count; i++)
 				for (int j = i + 1; j < boxes.Count; j++) {
 					if (!Overlap (boxes[i], boxes[j]))

@@ -47,7 +47,7 @@ namespace UnityEngine
 	// Kept between runs as key=value lines in the file at path; Save writes it.
 	public static class PlayerPrefs
 	{
-		public static string path = "PlayerPrefs.txt";
+		public static string path;
 		private static Dictionary<string, string> values = new Dictionary<string, string> ();
 
 		internal static void Load ()
