@@ -62,6 +62,7 @@ public class GameTests
 	{
 		Assert.Contains ("Level menu", Play ("startScene", "press iAgreeButton"));
 		Assert.Contains ("terms=1", File.ReadAllLines ("PlayerPrefs.txt"));
+		Assert.NotNull (GameObject.Find ("Lovin"));
 	}
 
 	[Fact]
@@ -81,7 +82,8 @@ public class GameTests
 	[Fact]
 	public void MenuPlayOpensTheTeamChoiceAndMoreOpensTheMarket ()
 	{
-		Assert.Contains ("OpenURL market://search?q=pub:Example+Publisher", Play ("menu", "tap 100 300"));
+		Assert.Contains ("OpenURL market://search?q=pub:Example+Publisher", Play ("menu", "look", "tap 100 300"));
+		Assert.Contains ("background1 GUITexture background1 (0, 0, 800, 480)", Run ("look"));
 		Assert.Contains ("Level preGame", Run ("tap 600 300"));
 	}
 
@@ -113,9 +115,17 @@ public class GameTests
 	[Fact]
 	public void TheInstructionsGiveWayToTheGameAfterFiveSecondsOrOnSkip ()
 	{
-		Assert.DoesNotContain ("Level game", Play ("instructions", "wait 4.9"));
+		string output = Play ("instructions", "look", "wait 4.9");
+		Assert.Contains ("tilt GUITexture tilt (440, 129.6, 304, 240)", output);
+		Assert.DoesNotContain ("Level game", output);
 		Assert.Contains ("Level game", Run ("wait 0.2"));
 		Assert.Contains ("Level game", Play ("instructions", "tap 700 30"));
+	}
+
+	[Fact]
+	public void TheRedoAdviceFillsTheScreenWithItsShareBanner ()
+	{
+		Assert.Contains ("FbShare GUITexture FbShare (80, 288, 640, 144)", Play ("redoAdvice", "look"));
 	}
 
 	[Fact]
@@ -149,10 +159,10 @@ public class GameTests
 	}
 
 	[Fact]
-	public void ATieAfterTenKicksClearsTheDotsAndPlayGoesOn ()
+	public void EachTiedRoundOfTenKicksClearsTheDotsAndPlayGoesOn ()
 	{
 		Play ("game");
-		for (int kick = 0; kick < 10; kick++)
+		for (int kick = 0; kick < 40; kick++)
 			Shoot (400, 500);
 		Assert.Equal ("game", Application.loadedLevelName);
 		Assert.All (Enumerable.Range (0, 10), i => Assert.Equal (Color.white, Dot (i)));
@@ -192,7 +202,7 @@ public class GameTests
 		Assert.Equal (0, Time.timeScale);
 		Assert.Contains ("ContinueExit Image ContinueExit hidden", Run ("press ContinueExit", "look"));
 		Assert.Equal (1, Time.timeScale);
-		Assert.Contains ("Quit", Run ("key Escape", "press QuitExit"));
+		Assert.Contains ("Quit", Run ("tap 600 300", "key Escape", "press QuitExit"));
 	}
 
 	[Fact]

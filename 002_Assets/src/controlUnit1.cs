@@ -22,7 +22,7 @@ using UnityEngine.UI;
 		if (GUI.Button (new Rect (Screen.width*0.6f, Screen.height *0.6f, Screen.width *0.45f , Screen.height * 0.2f), play))
 			Application.LoadLevel ("preGame");
 	}
-	public void Main (){
+	public void Start (){
 
 		int maxsize = Screen.width;
 		Rect thisrect=GameObject.Find ("background1").GetComponent<GUITexture>().pixelInset;

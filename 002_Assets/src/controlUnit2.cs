@@ -46,7 +46,7 @@ public class controlUnit2 : MonoBehaviour {
 				}
 			}
 		}
-		if(sutul==10 || sutul==20 || sutul==30){
+		if(sutul>0 && sutul%10==0){
 			if(myPoints==oppPoints && !once){
 				for(int i=0;i<bulina.Length;i++){
 					bulina[i].GetComponent<GUITexture>().color=Color.white;
@@ -196,7 +196,7 @@ public class controlUnit2 : MonoBehaviour {
 	}
 	
 	public virtual void reset(){
-		if(sutul==9 || sutul==19 || sutul==29){
+		if(sutul%10==9){
 			if(myPoints>oppPoints){
 				PlayerPrefs.SetString("winner","player1");
 				PlayerPrefs.SetInt("puncte1",myPoints);
@@ -260,7 +260,7 @@ public class controlUnit2 : MonoBehaviour {
 		faza="urca";
 	}
 	
-	public virtual void Main () {
+	public virtual void Start () {
 		GameObject.Find("player").GetComponent<Animation>().wrapMode=WrapMode.PingPong;
 		GameObject.Find("player").GetComponent<Animation>().Play("second_player_idle");	
 		GameObject.Find("keeper").GetComponent<Animation>().wrapMode=WrapMode.Once;

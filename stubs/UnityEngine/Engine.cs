@@ -72,7 +72,7 @@ namespace UnityEngine
 			build ();
 			List<MonoBehaviour> scripts = new List<MonoBehaviour> (fresh);
 			fresh.Clear ();
-			foreach (string message in new[] { "Awake", "Main", "Start" })
+			foreach (string message in new[] { "Awake", "Start" })
 				foreach (MonoBehaviour script in scripts)
 					Send (script, message);
 		}

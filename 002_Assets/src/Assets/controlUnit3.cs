@@ -28,7 +28,7 @@ public class controlUnit3 : MonoBehaviour {
 	
 	}
 	
-	public void Main () {
+	public void Start () {
 		int ecran39;
 		ecran39=Screen.width;
 		Rect bob39;

@@ -73,7 +73,7 @@ public class sageata : MonoBehaviour {
 	{
 		Application.OpenURL(linkMarket);
 	}
-	public void Main () 
+	public void Awake () 
 	{
 		DontDestroyOnLoad(this);
 	}

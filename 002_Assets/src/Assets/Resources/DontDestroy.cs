@@ -5,7 +5,7 @@ using UnityEngine.UI;
 [System.Serializable]
 public class DontDestroy : MonoBehaviour
 {
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		UnityEngine.Object.DontDestroyOnLoad (this);
 	}

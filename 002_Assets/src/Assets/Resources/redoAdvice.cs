@@ -20,7 +20,7 @@ public class ControlUnit4 : MonoBehaviour
 		}
 	}
 
-	public virtual void Main ()
+	public virtual void Start ()
 	{
 		int w = Screen.width;
 

@@ -26,7 +26,7 @@ public class ControlUnit5 : MonoBehaviour
 		}
 	}
 
-	public virtual void Main ()
+	public virtual void Start ()
 	{
 		int w = Screen.width;
 

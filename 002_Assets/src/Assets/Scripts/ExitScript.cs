@@ -56,7 +56,7 @@ public partial class ExitScript : MonoBehaviour
 		Application.Quit ();
 	}
 
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		UnityEngine.Object.DontDestroyOnLoad (this);
 	}
