@@ -82,7 +82,7 @@ public class GameTests
 	[Fact]
 	public void MenuPlayOpensTheTeamChoiceAndMoreOpensTheMarket ()
 	{
-		Assert.Contains ("OpenURL market://search?q=pub:Example+Publisher", Play ("menu", "look", "tap 100 300"));
+		Assert.Contains ("OpenURL market://search?q=pub:Example+Publisher", Play ("menu", "tap 100 300"));
 		Assert.Contains ("background1 GUITexture background1 (0, 0, 800, 480)", Run ("look"));
 		Assert.Contains ("Level preGame", Run ("tap 600 300"));
 	}
