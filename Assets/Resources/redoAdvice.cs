@@ -24,39 +24,39 @@ public class ControlUnit4 : MonoBehaviour
 	{
 		int w = Screen.width;
 
-		Rect pixelInset = (Rect)(GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset.width = ((int)(w));
+		pixelInset.width = (w);
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset;
 
 		int h = Screen.height;
 
-		Rect pixelInset2 = (Rect)(GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset2 = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset2.height = ((int)(h));
+		pixelInset2.height = (h);
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset2;
 
 		int x = 0;
 
-		Rect pixelInset3 = (Rect)(GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset3 = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset3.y = ((int)(x));
+		pixelInset3.y = (x);
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset3;
 
 		int y = 0;
 
-		Rect pixelInset4 = (Rect)(GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset4 = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset4.x = ((int)(y));
+		pixelInset4.x = (y);
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset4;
 
 		float i = Screen.width * 0.8f;
 
-		Rect pixelInset5 = (Rect)(GameObject.Find ("FbShare").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset5 = GameObject.Find ("FbShare").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset5.width = (i);
 
@@ -64,7 +64,7 @@ public class ControlUnit4 : MonoBehaviour
 
 		float j = Screen.height * 0.3f;
 
-		Rect pixelInset6 = (Rect)(GameObject.Find ("FbShare").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset6 = GameObject.Find ("FbShare").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset6.height = (j);
 
@@ -72,7 +72,7 @@ public class ControlUnit4 : MonoBehaviour
 
 		float k = Screen.width * 0.1f;
 
-		Rect pixelInset7 = (Rect)(GameObject.Find ("FbShare").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset7 = GameObject.Find ("FbShare").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset7.x = (k);
 
@@ -80,7 +80,7 @@ public class ControlUnit4 : MonoBehaviour
 
 		float l = Screen.height * 0.6f;
 
-		Rect pixelInset8 = (Rect)(GameObject.Find ("FbShare").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset8 = GameObject.Find ("FbShare").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset8.y = (l);
 

@@ -30,39 +30,39 @@ public class ControlUnit5 : MonoBehaviour
 	{
 		int w = Screen.width;
 
-		Rect pixelInset = (Rect)(GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset.width = ((int)(w));
+		pixelInset.width = (w);
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset;
 
 		int h = Screen.height;
 
-		Rect pixelInset2 = (Rect)(GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset2 = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset2.height = ((int)(h));
+		pixelInset2.height = (h);
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset2;
 
 		int x = 0;
 
-		Rect pixelInset3 = (Rect)(GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset3 = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset3.y = ((int)(x));
+		pixelInset3.y = (x);
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset3;
 
 		int y = 0;
 
-		Rect pixelInset4 = (Rect)(GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset4 = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset4.x = ((int)(y));
+		pixelInset4.x = (y);
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset4;
 
 		float i = Screen.width * 0.54f;
 
-		Rect pixelInset5 = (Rect)(GameObject.Find ("Instructions").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset5 = GameObject.Find ("Instructions").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset5.width = (i);
 
@@ -70,7 +70,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float j = Screen.height * 0.25f;
 
-		Rect pixelInset6 = (Rect)(GameObject.Find ("Instructions").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset6 = GameObject.Find ("Instructions").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset6.height = (j);
 
@@ -78,7 +78,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float k = Screen.width * 0.23f;
 
-		Rect pixelInset7 = (Rect)(GameObject.Find ("Instructions").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset7 = GameObject.Find ("Instructions").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset7.x = (k);
 
@@ -86,7 +86,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float l = Screen.height * 0.7f;
 
-		Rect pixelInset8 = (Rect)(GameObject.Find ("Instructions").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset8 = GameObject.Find ("Instructions").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset8.y = (l);
 
@@ -94,7 +94,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float m1 = Screen.width * 0.45f;
 
-		Rect pixelInset9 = (Rect)(GameObject.Find ("instructions1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset9 = GameObject.Find ("instructions1").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset9.width = (m1);
 
@@ -102,7 +102,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float n = Screen.height * 0.45f;
 
-		Rect pixelInset10 = (Rect)(GameObject.Find ("instructions1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset10 = GameObject.Find ("instructions1").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset10.height = (n);
 
@@ -110,7 +110,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float o = Screen.width * 0.05f;
 
-		Rect pixelInset11 = (Rect)(GameObject.Find ("instructions1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset11 = GameObject.Find ("instructions1").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset11.x = (o);
 
@@ -118,7 +118,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float p = Screen.height * 0.3f;
 
-		Rect pixelInset12 = (Rect)(GameObject.Find ("instructions1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset12 = GameObject.Find ("instructions1").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset12.y = (p);
 
@@ -126,7 +126,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float q = Screen.width * 0.4f;
 
-		Rect pixelInset13 = (Rect)(GameObject.Find ("instructions2").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset13 = GameObject.Find ("instructions2").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset13.width = (q);
 
@@ -134,7 +134,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float r = Screen.height * 0.1f;
 
-		Rect pixelInset14 = (Rect)(GameObject.Find ("instructions2").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset14 = GameObject.Find ("instructions2").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset14.height = (r);
 
@@ -142,7 +142,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float s = Screen.width * 0.08f;
 
-		Rect pixelInset15 = (Rect)(GameObject.Find ("instructions2").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset15 = GameObject.Find ("instructions2").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset15.x = (s);
 
@@ -150,7 +150,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float t = Screen.height * 0.2f;
 
-		Rect pixelInset16 = (Rect)(GameObject.Find ("instructions2").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset16 = GameObject.Find ("instructions2").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset16.y = (t);
 
@@ -158,7 +158,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float u = Screen.width * 0.38f;
 
-		Rect pixelInset17 = (Rect)(GameObject.Find ("tilt").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset17 = GameObject.Find ("tilt").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset17.width = (u);
 
@@ -166,7 +166,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float v = Screen.height * 0.5f;
 
-		Rect pixelInset18 = (Rect)(GameObject.Find ("tilt").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset18 = GameObject.Find ("tilt").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset18.height = (v);
 
@@ -174,7 +174,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float w1 = Screen.width * 0.55f;
 
-		Rect pixelInset19 = (Rect)(GameObject.Find ("tilt").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset19 = GameObject.Find ("tilt").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset19.x = (w1);
 
@@ -182,7 +182,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float x1 = Screen.height * 0.27f;
 
-		Rect pixelInset20 = (Rect)(GameObject.Find ("tilt").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset20 = GameObject.Find ("tilt").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset20.y = (x1);
 
@@ -190,7 +190,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float y1 = Screen.width * 0.25f;
 
-		Rect pixelInset21 = (Rect)(GameObject.Find ("instructions3").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset21 = GameObject.Find ("instructions3").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset21.width = (y1);
 
@@ -198,7 +198,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float z1 = Screen.height * 0.1f;
 
-		Rect pixelInset22 = (Rect)(GameObject.Find ("instructions3").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset22 = GameObject.Find ("instructions3").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset22.height = (z1);
 
@@ -206,7 +206,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float a2 = Screen.width * 0.64f;
 
-		Rect pixelInset23 = (Rect)(GameObject.Find ("instructions3").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset23 = GameObject.Find ("instructions3").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset23.x = (a2);
 
@@ -214,7 +214,7 @@ public class ControlUnit5 : MonoBehaviour
 
 		float b2 = Screen.height * 0.2f;
 
-		Rect pixelInset24 = (Rect)(GameObject.Find ("instructions3").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset24 = GameObject.Find ("instructions3").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset24.y = (b2);
 

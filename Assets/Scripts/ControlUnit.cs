@@ -30,7 +30,7 @@ public class controlUnit : MonoBehaviour
         // selectTeam
 		float h = Screen.width * 0.25f;
 
-		Rect pixelInset = (Rect)(GameObject.Find ("selectTeam").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset = GameObject.Find ("selectTeam").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset.width = (h);
 
@@ -38,7 +38,7 @@ public class controlUnit : MonoBehaviour
 
 		float i = Screen.height * 0.15f;
 
-		Rect pixelInset2 = (Rect)(GameObject.Find ("selectTeam").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset2 = GameObject.Find ("selectTeam").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset2.height = (i);
 
@@ -46,7 +46,7 @@ public class controlUnit : MonoBehaviour
 
 		float j = Screen.width * 0.06f;
 
-		Rect pixelInset3 = (Rect)(GameObject.Find ("selectTeam").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset3 = GameObject.Find ("selectTeam").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset3.x = (j);
 
@@ -54,7 +54,7 @@ public class controlUnit : MonoBehaviour
 
 		float k = Screen.height * 0.8f;
 
-		Rect pixelInset4 = (Rect)(GameObject.Find ("selectTeam").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset4 = GameObject.Find ("selectTeam").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset4.y = (k);
 
@@ -64,7 +64,7 @@ public class controlUnit : MonoBehaviour
 
 		float l = Screen.width * 0.25f;
 
-		Rect pixelInset5 = (Rect)(GameObject.Find ("opponent").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset5 = GameObject.Find ("opponent").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset5.width = (l);
 
@@ -72,7 +72,7 @@ public class controlUnit : MonoBehaviour
 
 		float m1 = Screen.height * 0.15f;
 
-		Rect pixelInset6 = (Rect)(GameObject.Find ("opponent").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset6 = GameObject.Find ("opponent").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset6.height = (m1);
 
@@ -80,7 +80,7 @@ public class controlUnit : MonoBehaviour
 
 		float n = Screen.width * 0.72f;
 
-		Rect pixelInset7 = (Rect)(GameObject.Find ("opponent").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset7 = GameObject.Find ("opponent").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset7.x = (n);
 
@@ -88,7 +88,7 @@ public class controlUnit : MonoBehaviour
 
 		float o = Screen.height * 0.8f;
 
-		Rect pixelInset8 = (Rect)(GameObject.Find ("opponent").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset8 = GameObject.Find ("opponent").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset8.y = (o);
 
@@ -99,7 +99,7 @@ public class controlUnit : MonoBehaviour
 
 		float p = Screen.width * 0.17f;
 
-		Rect pixelInset9 = (Rect)(GameObject.Find ("flag1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset9 = GameObject.Find ("flag1").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset9.width = (p);
 
@@ -107,7 +107,7 @@ public class controlUnit : MonoBehaviour
 
 		float q = Screen.height * 0.15f;
 
-		Rect pixelInset10 = (Rect)(GameObject.Find ("flag1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset10 = GameObject.Find ("flag1").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset10.height = (q);
 
@@ -115,7 +115,7 @@ public class controlUnit : MonoBehaviour
 
 		float r = Screen.width * 0.08f;
 
-		Rect pixelInset11 = (Rect)(GameObject.Find ("flag1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset11 = GameObject.Find ("flag1").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset11.x = (r);
 
@@ -123,7 +123,7 @@ public class controlUnit : MonoBehaviour
 
 		float s = Screen.height*0.405f;
 
-		Rect pixelInset12 = (Rect)(GameObject.Find ("flag1").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset12 = GameObject.Find ("flag1").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset12.y = (s);
 
@@ -133,7 +133,7 @@ public class controlUnit : MonoBehaviour
 
 		float t = Screen.width * 0.17f;
 
-		Rect pixelInset13 = (Rect)(GameObject.Find ("flag2").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset13 = GameObject.Find ("flag2").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset13.width = (t);
 
@@ -141,7 +141,7 @@ public class controlUnit : MonoBehaviour
 
 		float u = Screen.height * 0.15f;
 
-		Rect pixelInset14 = (Rect)(GameObject.Find ("flag2").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset14 = GameObject.Find ("flag2").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset14.height = (u);
 
@@ -149,7 +149,7 @@ public class controlUnit : MonoBehaviour
 
 		float v = Screen.width * 0.75f;
 
-		Rect pixelInset15 = (Rect)(GameObject.Find ("flag2").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset15 = GameObject.Find ("flag2").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset15.x = (v);
 
@@ -157,7 +157,7 @@ public class controlUnit : MonoBehaviour
 
 		float w1 = Screen.height * 0.405f;
 
-		Rect pixelInset16 = (Rect)(GameObject.Find ("flag2").GetComponent<GUITexture> ().pixelInset);
+		Rect pixelInset16 = GameObject.Find ("flag2").GetComponent<GUITexture> ().pixelInset;
 
 		pixelInset16.y = (w1);
 
@@ -167,7 +167,7 @@ public class controlUnit : MonoBehaviour
 
 		float x1 = Screen.width * 0.175f;
 
-		Vector2 vect = (Vector2)(GameObject.Find ("you").GetComponent<GUIText> ().pixelOffset);
+		Vector2 vect = GameObject.Find ("you").GetComponent<GUIText> ().pixelOffset;
 
 		vect.x = (x1);
 
@@ -175,7 +175,7 @@ public class controlUnit : MonoBehaviour
 
 		float w2 = Screen.height * 0.75f;
 
-		Vector2 vect2 = (Vector2)(GameObject.Find ("you").GetComponent<GUIText> ().pixelOffset);
+		Vector2 vect2 = GameObject.Find ("you").GetComponent<GUIText> ().pixelOffset;
 
 		vect2.y = (w2);
 
@@ -187,17 +187,17 @@ public class controlUnit : MonoBehaviour
 
 		float x2 = Screen.width * 0.84f;
 
-		Vector2 vect3 = (Vector2)(GameObject.Find ("opponentTxt").GetComponent<GUIText> ().pixelOffset);
+		Vector2 vect3 = GameObject.Find ("opponentTxt").GetComponent<GUIText> ().pixelOffset;
 
-		vect3.x = (float)(x2);
+		vect3.x = (x2);
 
 		GameObject.Find ("opponentTxt").GetComponent<GUIText> ().pixelOffset = vect3;
 
 		float w3 = Screen.height * 0.75f;
 
-		Vector2 vect4 = (Vector2)(GameObject.Find ("opponentTxt").GetComponent<GUIText> ().pixelOffset);
+		Vector2 vect4 = GameObject.Find ("opponentTxt").GetComponent<GUIText> ().pixelOffset;
 
-		vect4.y = (float)(w3 );
+		vect4.y = (w3);
 
 		GameObject.Find ("opponentTxt").GetComponent<GUIText> ().pixelOffset = vect4;
 

@@ -60,12 +60,7 @@ namespace UnityEngine
 
 		public T GetComponent<T> () where T : Component
 		{
-			return (T)GetComponent (typeof (T));
-		}
-
-		public Component GetComponent (Type type)
-		{
-			return components.Find (type.IsInstanceOfType);
+			return (T)components.Find (typeof (T).IsInstanceOfType);
 		}
 
 		public static GameObject Find (string name)
@@ -88,11 +83,6 @@ namespace UnityEngine
 		public T GetComponent<T> () where T : Component
 		{
 			return gameObject.GetComponent<T> ();
-		}
-
-		public Component GetComponent (Type type)
-		{
-			return gameObject.GetComponent (type);
 		}
 	}
 
