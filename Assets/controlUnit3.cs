@@ -31,35 +31,23 @@ public class controlUnit3 : MonoBehaviour {
 	public void Start () {
 		int ecran39;
 		ecran39=Screen.width;
-		Rect bob39;
-		bob39=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
 		Rect newPixelInset35;
-		newPixelInset35=bob39;
+		newPixelInset35=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
 		newPixelInset35.width=ecran39;
 		GameObject.Find("background1").GetComponent<GUITexture>().pixelInset=newPixelInset35;
 		int ecran40;
 		ecran40=Screen.height;
-		Rect bob40;
-		bob40=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
 		Rect newPixelInset36;
-		newPixelInset36=bob40;
+		newPixelInset36=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
 		newPixelInset36.height=ecran40;
 		GameObject.Find("background1").GetComponent<GUITexture>().pixelInset=newPixelInset36;
-		int aux1;
-		aux1=0;
-		Rect bob41;
-		bob41=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
 		Rect newPixelInset37;
-		newPixelInset37=bob41;
-		newPixelInset37.y=aux1;
+		newPixelInset37=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
+		newPixelInset37.y=0;
 		GameObject.Find("background1").GetComponent<GUITexture>().pixelInset=newPixelInset37;
-		int aux2;
-		aux2=0;
-		Rect bob42;
-		bob42=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
 		Rect newPixelInset38;
-		newPixelInset38=bob42;
-		newPixelInset38.x=aux2;
+		newPixelInset38=GameObject.Find("background1").GetComponent<GUITexture>().pixelInset;
+		newPixelInset38.x=0;
 		GameObject.Find("background1").GetComponent<GUITexture>().pixelInset=newPixelInset38;
 		
 		if (PlayerPrefs.GetInt("puncte1") >= PlayerPrefs.GetInt("puncte2"))

@@ -38,19 +38,15 @@ public class ControlUnit4 : MonoBehaviour
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset2;
 
-		int x = 0;
-
 		Rect pixelInset3 = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset3.y = (x);
+		pixelInset3.y = 0;
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset3;
 
-		int y = 0;
-
 		Rect pixelInset4 = GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset;
 
-		pixelInset4.x = (y);
+		pixelInset4.x = 0;
 
 		GameObject.Find ("background1").GetComponent<GUITexture> ().pixelInset = pixelInset4;
 
