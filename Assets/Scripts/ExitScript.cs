@@ -15,28 +15,28 @@ public partial class ExitScript : MonoBehaviour
 
 	public virtual void OnExit ()
 	{
-		ToggleMood ("ExitPanel", true);
-        ToggleMood("ContinueExit", true);
-		ToggleMood("MoreGamesExit", true);
-        ToggleMood("QuitExit", true);
-        ToggleMood("newGameExit", true);
+		TogglePart ("ExitPanel", true);
+        TogglePart("ContinueExit", true);
+		TogglePart("MoreGamesExit", true);
+        TogglePart("QuitExit", true);
+        TogglePart("newGameExit", true);
 
 		Time.timeScale = 0;
 	}
 
 	public virtual void OnContinue ()
 	{
-		ToggleMood ("ExitPanel" , false);
-        ToggleMood("ContinueExit", false);
-        ToggleMood("MoreGamesExit", false);
-        ToggleMood("QuitExit", false);
-        ToggleMood("newGameExit", false);
+		TogglePart ("ExitPanel" , false);
+        TogglePart("ContinueExit", false);
+        TogglePart("MoreGamesExit", false);
+        TogglePart("QuitExit", false);
+        TogglePart("newGameExit", false);
 
 		Time.timeScale = 1;
 	}
 
 	// Shows or hides the named part of the exit panel by its Image; the object stays active, so that GameObject.Find still sees it.
-	public virtual void ToggleMood (string name, bool show)
+	public virtual void TogglePart (string name, bool show)
 	{
 		GameObject.Find (name).GetComponent<Image> ().enabled = show;
 	}
